@@ -1196,7 +1196,7 @@ namespace SolneRix
                 string nomeFilePdf = DateTime.Now.ToString("yyyyMMdd") + ".pdf";
                 string cartellaStorico = Globals.appPath + "\\storico\\";
                 Directory.CreateDirectory(cartellaStorico);
-                iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 40, 40, 60, 60);
+                iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 40, 40, 60, 60);
                 string myFile = cartellaStorico + nomeFilePdf;
                 PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(myFile, FileMode.OpenOrCreate));
                 writer.PageEvent = new PDFFooter();
@@ -1206,7 +1206,7 @@ namespace SolneRix
                 string logoPath = Globals.appPath + "\\\\img\\\\logo_chiaro_piccolo.png";
                 using (FileStream logoStream = new FileStream(logoPath, FileMode.Open))
                 {
-                    iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(Image.FromStream(logoStream), System.Drawing.Imaging.ImageFormat.Png);
+                    iTextSharp.text.Image logo = iTextSharp.text.Image.GetInstance(new BinaryReader(logoStream).ReadBytes((int)logoStream.Length));
                     logo.ScalePercent(50f);
                     logo.SetAbsolutePosition(doc.Left, doc.Top);
                     doc.Add(logo);
