@@ -96,6 +96,15 @@ namespace SolneRix
                 licload.ShowDialog();
                 System.Environment.Exit(0);
             }
+            AvviaProgramma();
+        }
+
+        /// <summary>
+        /// Avvio del programma dopo il controllo della licenza: impostazioni da setup.ini, LED,
+        /// storico del giorno, cronometro, wifi e flussi di lavoro.
+        /// </summary>
+        private void AvviaProgramma()
+        {
             WindowState = FormWindowState.Maximized;
             flag_start_connected = false;
             flag_arrivo_connected = false;
