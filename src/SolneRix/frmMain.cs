@@ -244,6 +244,9 @@ namespace SolneRix
                 }
             }
             catch { }
+            // L'handle della gif nascosta nasce qui, sul thread della UI: i worker la mostrano con
+            // Invoke, che altrimenti la legherebbe al loro thread e bloccherebbe StopProva.
+            IntPtr handle_moto = picMoto.Handle;
 
             Globals.StringNote = iniMngt.ReadKey("CONFIG", "note_string");
             label7.Text = Globals.StringNote;

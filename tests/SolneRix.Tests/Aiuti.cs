@@ -57,7 +57,7 @@ namespace SolneRix.Tests
                 foreach (Form f in Application.OpenForms)
                 {
                     if (f.GetType().Name != "MessageBoxForm") continue;
-                    timer.Stop();
+                    // clicked again on each tick until it closes: a click before it shows is lost
                     testo = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                     foreach (Control c in f.Controls)
                     {

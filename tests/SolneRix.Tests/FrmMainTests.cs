@@ -1,0 +1,253 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SolneRix.Tests
+{
+    public class FrmMainTests : IDisposable
+    {
+        static readonly Color Rosso = Color.FromArgb(215, 90, 74);
+        private frmMain f;
+
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed) Chiudi(f);
+        }
+
+        /// <summary>
+        /// Starts frmMain behind the licence check: frmMain_Load is taken off, AvviaProgramma runs.
+        /// </summary>
+        void Avvia(params string[] setup)
+        {
+            Aiuti.NuovaCartella(setup);
+            AvviaNellaCartella();
+        }
+
+        void AvviaNellaCartella()
+        {
+            // a new process starts with no box selected yet
+            typeof(frmMain).GetField("ip_start_selezionato", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(frmMain).GetField("ip_arrivo_selezionato", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            f = new frmMain();
+            f.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "frmMain_Load");
+            f.Show();
+            Aiuti.Chiama(f, "AvviaProgramma");
+        }
+
+        static bool Attendi(Func<bool> condizione, int millisecondi = 15000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!condizione() && sw.ElapsedMilliseconds < millisecondi)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condizione();
+        }
+
+        /// <summary>
+        /// Closes the form answering Yes, and waits for both workers to stop.
+        /// </summary>
+        static void Chiudi(frmMain f)
+        {
+            BackgroundWorker[] workers = { Aiuti.Campo<BackgroundWorker>(f, "SavePostgres_Worker"), Aiuti.Campo<BackgroundWorker>(f, "CheckConnection_Worker") };
+            Assert.Equal("Si desidera chiudere il programma?", Aiuti.RispondiMessageBox(() => f.Close(), "Yes"));
+            Assert.True(Attendi(() => !workers.Any(w => w.IsBusy)));
+        }
+
+        static ListView Lista(frmMain f)
+        {
+            return Aiuti.Campo<ListView>(f, "lstStoricoProve");
+        }
+
+        static string[] Riga(ListViewItem riga)
+        {
+            return riga.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        static string FileCsv()
+        {
+            return Path.Combine(Globals.appPath, "storico", "csv", DateTime.Now.ToString("yyyyMMdd") + ".csv");
+        }
+
+        static void Start(frmMain f, bool anagrafica)
+        {
+            Button start = Aiuti.Campo<Button>(f, "bStartProva");
+            Assert.True(Attendi(() => start.Enabled));
+            if (anagrafica)
+            {
+                Aiuti.Campo<TextBox>(f, "txtNome").Text = "Mario";
+                Aiuti.Campo<TextBox>(f, "txtCognome").Text = "Rossi";
+                Aiuti.Campo<TextBox>(f, "txtMO").Text = "12";
+            }
+            start.PerformClick();
+            Assert.True(Globals.prova_in_corso);
+        }
+
+        [Theory]
+        [InlineData("0")]
+        [InlineData("1")]
+        public void DueBox_RegistraRigaCsvEFrameOrologio(string tipo_connessione)
+        {
+            using (var partenza = new DispositivoFinto("127.0.0.2"))
+            using (var arrivo = new DispositivoFinto("127.0.0.3"))
+            using (var orologio = new DispositivoFinto("127.0.0.4", 5000))
+            {
+                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "tipo_connessione=" + tipo_connessione, "note_string=M.O.", "[LCD]", "present=1", "ip_clock=127.0.0.4");
+                Start(f, true);
+                // a line of other than seven fields is no detection; a line may come in two reads
+                partenza.Invia("x;y\r\n1;2026-01-01;");
+                Thread.Sleep(300);
+                Assert.False(Aiuti.Campo<bool>(f, "partenza_ok"));
+                partenza.Invia("10:00:00.000;127.0.0.2;0;0;0\r\n");
+                Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
+                Attendi(() => false, 700);
+                arrivo.Passaggio("1");
+                Assert.True(Attendi(() => Lista(f).Items.Count == 1));
+
+                string[] riga = Riga(Lista(f).Items[0]);
+                Assert.Equal(new[] { "Mario", "Rossi", "12", "PROVA 1" }, riga.Take(4));
+                double tempo = double.Parse(riga[6], System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange(tempo, 0.5, 5);
+                Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
+                Assert.False(Globals.prova_in_corso);
+                Assert.True(Attendi(() => orologio.Testi.Count >= 3));
+                lock (orologio.Testi)
+                {
+                    Assert.Equal("W000000", orologio.Testi[0]);
+                    Assert.All(orologio.Testi, t => Assert.StartsWith("W", t));
+                }
+            }
+        }
+        [Fact]
+        public void SingolaBox_PrimoPassaggioAvviaUnoDopo5sChiude()
+        {
+            using (var box = new DispositivoFinto("127.0.0.3"))
+            {
+                Avvia("[CONFIG]", "ip_arrivo=127.0.0.3", "single_ftc=1");
+                Start(f, true);
+                box.Passaggio("7");
+                Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
+                box.Passaggio("7");
+                Attendi(() => false, 1000);
+                Assert.True(Globals.prova_in_corso);
+                Attendi(() => false, 5000);
+                box.Passaggio("7");
+                Assert.True(Attendi(() => Lista(f).Items.Count == 1));
+                string[] riga = Riga(Lista(f).Items[0]);
+                Assert.Equal("Mario", riga[0]);
+                Assert.StartsWith("06.", riga[6]);
+                string csv = File.ReadAllLines(FileCsv()).Single();
+                Assert.StartsWith("Mario;Rossi;12;", csv);
+                Assert.EndsWith(";" + riga[6], csv);
+            }
+        }
+
+        [Fact]
+        public void Manuale_PartenzaEArrivoRegistranoRigaECsv()
+        {
+            Avvia("[CONFIG]", "man_mode=1");
+            Aiuti.Campo<TextBox>(f, "txtNome").Text = "Anna";
+            Aiuti.Chiama(f, "pnlPartenza_Click", null, EventArgs.Empty);
+            Attendi(() => false, 600);
+            Aiuti.Chiama(f, "pnlArrivo_Click", null, EventArgs.Empty);
+            string[] riga = Riga(Lista(f).Items.Cast<ListViewItem>().Single());
+            Assert.Equal(new[] { "Anna", "", "", "PROVA 1" }, riga.Take(4));
+            Assert.StartsWith("00.", riga[6]);
+            Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
+        }
+
+        [Theory]
+        [InlineData("1", null)]
+        [InlineData("0", "Si desidera interrompere la prova?")]
+        public void Stop_InterrompeLaProvaSenzaRegistrare(string salva_stop, string domanda)
+        {
+            using (var partenza = new DispositivoFinto("127.0.0.2"))
+            using (var arrivo = new DispositivoFinto("127.0.0.3"))
+            {
+                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "salva_stop=" + salva_stop);
+                Globals.flag_salva_allo_stop = salva_stop == "1";
+                Start(f, true);
+                partenza.Passaggio("1");
+                Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
+                Button start = Aiuti.Campo<Button>(f, "bStartProva");
+                Assert.Equal(domanda, Aiuti.RispondiMessageBox(() => start.PerformClick(), "Yes"));
+                Assert.False(Globals.prova_in_corso);
+                Assert.Equal("START PROVA", start.Text);
+                arrivo.Passaggio("1");
+                Attendi(() => false, 600);
+                Assert.Empty(Lista(f).Items);
+                Assert.False(File.Exists(FileCsv()));
+            }
+        }
+
+        [Fact]
+        public void CambioProva_ChiudeICollegamentiEApreIlSecondoKit()
+        {
+            using (var partenza1 = new DispositivoFinto("127.0.0.2"))
+            using (var arrivo1 = new DispositivoFinto("127.0.0.3"))
+            using (var partenza2 = new DispositivoFinto("127.0.0.5"))
+            using (var arrivo2 = new DispositivoFinto("127.0.0.6"))
+            {
+                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "ip_start2=127.0.0.5", "ip_arrivo2=127.0.0.6");
+                Assert.True(Attendi(() => partenza1.Connessi == 1 && arrivo1.Connessi == 1));
+                Aiuti.Campo<ComboBox>(f, "cmbSelezioneProva").SelectedIndex = 1;
+                Assert.True(Attendi(() => partenza2.Connessi == 1 && arrivo2.Connessi == 1));
+                Assert.True(Attendi(() => partenza1.Connessi == 0 && arrivo1.Connessi == 0));
+                Start(f, true);
+                arrivo2.Passaggio("1");
+                Assert.True(Attendi(() => Globals.prova_in_corso));
+            }
+        }
+
+        static void StoricoDiOggi()
+        {
+            Directory.CreateDirectory(Path.Combine(Globals.appPath, "storico", "csv"));
+            File.WriteAllLines(FileCsv(), new[] {
+                "Anna;Bianchi;3;PROVA 1;10:00:00.00;10:00:12.00;12.00",
+                "Carlo;Verdi;1;PROVA 1;10:01:00.00;10:01:05.00;05.00",
+                "Bruno;Neri;2;PROVA 2;10:02:00.00;10:02:15.00;15.00" });
+        }
+
+        [Fact]
+        public void Storico_RicaricatoConFuoriLimiteInRosso()
+        {
+            Aiuti.NuovaCartella("[CONFIG]", "man_mode=1", "limite1=10000", "limite2=12000");
+            StoricoDiOggi();
+            AvviaNellaCartella();
+            ListViewItem[] righe = Lista(f).Items.Cast<ListViewItem>().ToArray();
+            Assert.Equal(new[] { "Anna", "Carlo", "Bruno" }, righe.Select(r => r.Text));
+            Assert.Equal(new[] { false, true, true }, righe.Select(r => r.BackColor == Rosso));
+        }
+
+        [Fact]
+        public void ClickColonna_OrdinaLaLista()
+        {
+            Aiuti.NuovaCartella("[CONFIG]", "man_mode=1");
+            StoricoDiOggi();
+            AvviaNellaCartella();
+            Aiuti.Chiama(f, "LstStoricoProve_ColumnClick", Lista(f), new ColumnClickEventArgs(0));
+            Assert.Equal(new[] { "Anna", "Bruno", "Carlo" }, Lista(f).Items.Cast<ListViewItem>().Select(r => r.Text));
+            Aiuti.Chiama(f, "LstStoricoProve_ColumnClick", Lista(f), new ColumnClickEventArgs(6));
+            Assert.Equal(new[] { "Carlo", "Anna", "Bruno" }, Lista(f).Items.Cast<ListViewItem>().Select(r => r.Text));
+        }
+
+        [Fact]
+        public void Chiusura_ChiedeESuSiFermaIWorkerEDisconnetteIlWifi()
+        {
+            Avvia("[CONFIG]", "man_mode=1");
+            Assert.Equal("Si desidera chiudere il programma?", Aiuti.RispondiMessageBox(() => f.Close(), "No"));
+            Assert.True(f.Visible);
+            SimpleWifi.Wifi wifi = Aiuti.Campo<SimpleWifi.Wifi>(f, "wifi");
+            Chiudi(f);
+            Assert.Equal(SimpleWifi.WifiStatus.Disconnected, wifi.ConnectionStatus);
+        }
+    }
+}
