@@ -92,15 +92,15 @@ namespace SolneRix.Tests
         }
 
         [Theory]
-        [InlineData("0")]
-        [InlineData("1")]
-        public void DueBox_RegistraRigaCsvEFrameOrologio(string tipo_connessione)
+        [InlineData("0", "0", 5)]
+        [InlineData("1", "1", 7)]
+        public void DueBox_RegistraRigaCsvEFrameOrologio(string tipo_connessione, string sei_cifre, int lunghezza_frame)
         {
             using (var partenza = new DispositivoFinto("127.0.0.2"))
             using (var arrivo = new DispositivoFinto("127.0.0.3"))
             using (var orologio = new DispositivoFinto("127.0.0.4", 5000))
             {
-                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "tipo_connessione=" + tipo_connessione, "note_string=M.O.", "[LCD]", "present=1", "ip_clock=127.0.0.4");
+                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "tipo_connessione=" + tipo_connessione, "note_string=M.O.", "[LCD]", "present=1", "ip_clock=127.0.0.4", "6_cifre=" + sei_cifre);
                 Start(f, true);
                 // a line of other than seven fields is no detection; a line may come in two reads
                 partenza.Invia("x;y\r\n1;2026-01-01;");
@@ -122,7 +122,9 @@ namespace SolneRix.Tests
                 lock (orologio.Testi)
                 {
                     Assert.Equal("W000000", orologio.Testi[0]);
-                    Assert.All(orologio.Testi, t => Assert.StartsWith("W", t));
+                    Assert.All(orologio.Testi, t => Assert.Matches("^W[0-9]+$", t));
+                    // while running: W and 4 digits (ss, tenths, 0) or 6 (mm, ss, hundredths)
+                    Assert.Contains(orologio.Testi, t => t.Length == lunghezza_frame && t != "W000000");
                 }
             }
         }
@@ -248,6 +250,30 @@ namespace SolneRix.Tests
             SimpleWifi.Wifi wifi = Aiuti.Campo<SimpleWifi.Wifi>(f, "wifi");
             Chiudi(f);
             Assert.Equal(SimpleWifi.WifiStatus.Disconnected, wifi.ConnectionStatus);
+        }
+        [Theory]
+        [InlineData("0", 5)]
+        [InlineData("1", 7)]
+        public void StampaRisultati_PdfCifratoConRigheRosseEPiePagina(string visualizza_orari, int colonne)
+        {
+            string cartella = Aiuti.NuovaCartella("[CONFIG]", "man_mode=1", "limite1=10000", "pdf_password=segreta", "visualizza_orari=" + visualizza_orari);
+            StoricoDiOggi();
+            Directory.CreateDirectory(Path.Combine(cartella, "img"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "img", "logo_chiaro_piccolo.png"), Path.Combine(cartella, "img", "logo_chiaro_piccolo.png"));
+            AvviaNellaCartella();
+            Aiuti.Chiama(f, "bStampaProva_Click", null, EventArgs.Empty);
+
+            string giorno = DateTime.Now.ToString("yyyyMMdd");
+            Assert.False(File.Exists(Path.Combine(cartella, "storico", giorno + ".pdf")));
+            var reader = new iTextSharp.text.pdf.PdfReader(Path.Combine(cartella, "storico", giorno + "_L.pdf"));
+            Assert.True(reader.IsEncrypted());
+            string pagina = System.Text.Encoding.GetEncoding(1252).GetString(reader.GetPageContent(1));
+            Assert.Contains("(Carlo)", pagina);
+            Assert.Contains("(Bruno)", pagina);
+            Assert.Contains("(Pagina 1)", pagina);
+            Assert.Equal(colonne == 7, pagina.Contains("(10:01:05.00)"));
+            // one shaded row, Carlo's (PROVA 1 under limite1): a fill for each of its cells
+            Assert.Equal(colonne, System.Text.RegularExpressions.Regex.Matches(pagina, @"1 0\.56\d* 0\.47\d* rg").Count);
         }
     }
 }

@@ -72,5 +72,16 @@ namespace SolneRix.Tests
             }
             Assert.Equal("segreta", new ManagementINI(Path.Combine(cartella, "setup.ini")).ReadKey("CONFIG", "wifipass2"));
         }
+        [Fact]
+        public void ControllaAggiornamenti_NessunNuovoAggiornamento()
+        {
+            Aiuti.NuovaCartella();
+            using (frmTabConfig f = new frmTabConfig())
+            {
+                f.Show();
+                string msg = Aiuti.RispondiMessageBox(() => Aiuti.Chiama(f, "bCheckUpdate_Click", null, EventArgs.Empty), "OK");
+                Assert.Equal(System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable() ? "Non sono presenti nuovi aggiornamenti" : "Nessuna connessione a internet." + Environment.NewLine + "Non è stato possibile cercare nuovi aggiornamenti.", msg);
+            }
+        }
     }
 }
