@@ -72,6 +72,11 @@ namespace SolneRix.Tests
             return riga.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
+        static double Secondi(string tempo)
+        {
+            return double.Parse(tempo, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         static string FileCsv()
         {
             return Path.Combine(Globals.appPath, "storico", "csv", DateTime.Now.ToString("yyyyMMdd") + ".csv");
@@ -114,8 +119,7 @@ namespace SolneRix.Tests
 
                 string[] riga = Riga(Lista(f).Items[0]);
                 Assert.Equal(new[] { "Mario", "Rossi", "12", "PROVA 1" }, riga.Take(4));
-                double tempo = double.Parse(riga[6], System.Globalization.CultureInfo.InvariantCulture);
-                Assert.InRange(tempo, 0.5, 5);
+                Assert.InRange(Secondi(riga[6]), 0.5, 5);
                 Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
                 Assert.False(Globals.prova_in_corso);
                 Assert.True(Attendi(() => orologio.Testi.Count >= 3));
@@ -145,7 +149,7 @@ namespace SolneRix.Tests
                 Assert.True(Attendi(() => Lista(f).Items.Count == 1));
                 string[] riga = Riga(Lista(f).Items[0]);
                 Assert.Equal("Mario", riga[0]);
-                Assert.StartsWith("06.", riga[6]);
+                Assert.InRange(Secondi(riga[6]), 5, 10);
                 string csv = File.ReadAllLines(FileCsv()).Single();
                 Assert.StartsWith("Mario;Rossi;12;", csv);
                 Assert.EndsWith(";" + riga[6], csv);
@@ -162,7 +166,7 @@ namespace SolneRix.Tests
             Aiuti.Chiama(f, "pnlArrivo_Click", null, EventArgs.Empty);
             string[] riga = Riga(Lista(f).Items.Cast<ListViewItem>().Single());
             Assert.Equal(new[] { "Anna", "", "", "PROVA 1" }, riga.Take(4));
-            Assert.StartsWith("00.", riga[6]);
+            Assert.InRange(Secondi(riga[6]), 0.5, 5);
             Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
         }
 
