@@ -50,7 +50,7 @@ namespace SolneRix
             }
             else
             {
-                int inizio = righe.FindIndex(r => NomeSezione(r) != null && NomeSezione(r).Equals(section, StringComparison.OrdinalIgnoreCase));
+                int inizio = righe.FindIndex(r => string.Equals(NomeSezione(r), section, StringComparison.OrdinalIgnoreCase));
                 if (inizio < 0)
                 {
                     righe.Add("[" + section + "]");
