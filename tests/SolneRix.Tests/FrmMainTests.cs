@@ -129,15 +129,22 @@ namespace SolneRix.Tests
                     Assert.All(orologio.Testi, t => Assert.Matches("^W[0-9]+$", t));
                     // while running: W and 4 digits (ss, tenths, 0) or 6 (mm, ss, hundredths)
                     Assert.Contains(orologio.Testi, t => t.Length == lunghezza_frame && t != "W000000");
+                    // the last frame is the recorded time's digits
+                    Assert.Equal("W" + riga[6].Replace(":", "").Replace(".", ""), orologio.Testi.Last());
                 }
             }
         }
         [Fact]
         public void SingolaBox_PrimoPassaggioAvviaUnoDopo5sChiude()
         {
+            // a UI thread that hangs ends the run with this message instead of stalling it
+            using (new System.Threading.Timer(_ => Environment.FailFast("SingolaBox: il programma non risponde"), null, 60000, Timeout.Infinite))
             using (var box = new DispositivoFinto("127.0.0.3"))
             {
-                Avvia("[CONFIG]", "ip_arrivo=127.0.0.3", "single_ftc=1");
+                // more rows than the list shows: the new row makes it scroll
+                Aiuti.NuovaCartella("[CONFIG]", "ip_arrivo=127.0.0.3", "single_ftc=1");
+                StoricoDiOggi(3);
+                AvviaNellaCartella();
                 Start(f, true);
                 box.Passaggio("7");
                 Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
@@ -145,12 +152,17 @@ namespace SolneRix.Tests
                 Attendi(() => false, 1000);
                 Assert.True(Globals.prova_in_corso);
                 Attendi(() => false, 5000);
+                // changed from the worker's thread, the list's scroll could hang the program
+                int ui = Thread.CurrentThread.ManagedThreadId;
+                bool altro_thread = false;
+                Lista(f).Layout += (s, e) => altro_thread |= Thread.CurrentThread.ManagedThreadId != ui;
                 box.Passaggio("7");
-                Assert.True(Attendi(() => Lista(f).Items.Count == 1));
-                string[] riga = Riga(Lista(f).Items[0]);
+                Assert.True(Attendi(() => Lista(f).Items.Count == 10 && File.ReadAllLines(FileCsv()).Length == 10));
+                Assert.False(altro_thread);
+                string[] riga = Riga(Lista(f).Items[9]);
                 Assert.Equal("Mario", riga[0]);
                 Assert.InRange(Secondi(riga[6]), 5, 10);
-                string csv = File.ReadAllLines(FileCsv()).Single();
+                string csv = File.ReadAllLines(FileCsv()).Last();
                 Assert.StartsWith("Mario;Rossi;12;", csv);
                 Assert.EndsWith(";" + riga[6], csv);
             }
@@ -213,13 +225,13 @@ namespace SolneRix.Tests
             }
         }
 
-        static void StoricoDiOggi()
+        static void StoricoDiOggi(int volte = 1)
         {
             Directory.CreateDirectory(Path.Combine(Globals.appPath, "storico", "csv"));
-            File.WriteAllLines(FileCsv(), new[] {
+            File.WriteAllLines(FileCsv(), Enumerable.Repeat(new[] {
                 "Anna;Bianchi;3;PROVA 1;10:00:00.00;10:00:12.00;12.00",
                 "Carlo;Verdi;1;PROVA 1;10:01:00.00;10:01:05.00;05.00",
-                "Bruno;Neri;2;PROVA 2;10:02:00.00;10:02:15.00;15.00" });
+                "Bruno;Neri;2;PROVA 2;10:02:00.00;10:02:15.00;15.00" }, volte).SelectMany(r => r));
         }
 
         [Fact]
