@@ -884,20 +884,20 @@ namespace SolneRix
                                     if (Globals.led_6_cifre)
                                     {
                                         tempo_calc = appo_ts.Minutes.ToString("00") + ":" + appo_ts.Seconds.ToString("00") + "." + Math.Truncate(appo_dec).ToString("00");
-                                        StopCountTab(appo_ts.Minutes.ToString("00") + appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00"));
+                                        StopCountTab(appo_ts.Minutes.ToString("00") + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00"));
                                         try
                                         {
-                                            Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Minutes.ToString("00") + appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00")));
+                                            Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Minutes.ToString("00") + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00")));
                                         }
                                         catch { }
                                     }
                                     else
                                     {
                                         tempo_calc = appo_ts.Seconds.ToString("00") + "." + Math.Truncate(appo_dec).ToString("00");
-                                        StopCountTab(appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00"));
+                                        StopCountTab(appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00"));
                                         try
                                         {
-                                            Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00")));
+                                            Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00")));
                                         }
                                         catch { }
                                     }
@@ -958,10 +958,10 @@ namespace SolneRix
                                     TimeSpan appo_ts = OraArrivo.Subtract(OraPartenza);
                                     double appo_dec = appo_ts.Milliseconds / 10;
                                     string tempo_calc = appo_ts.Seconds.ToString("00") + "." + Math.Truncate(appo_dec).ToString("00");
-                                    StopCountTab(appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00"));
+                                    StopCountTab(appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00"));
                                     try
                                     {
-                                        Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Seconds.ToString("00") + (appo_ts.Milliseconds / 10).ToString("00")));
+                                        Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00")));
                                     }
                                     catch { }
                                     //visualizzo in tempo totale
