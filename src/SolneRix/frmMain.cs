@@ -750,7 +750,7 @@ namespace SolneRix
                     // The time text is read as seconds (plus minutes when six-digit mode adds
                     // them) past midnight. For example, "05.45" gives 5450 ms. Text that cannot be
                     // parsed leaves the row uncoloured.
-                    var appoTemp = Convert.ToDateTime("00:00:" + tempo);
+                    var appoTemp = Convert.ToDateTime((tempo.Contains(":") ? "00:" : "00:00:") + tempo);
                     var appo_milli = appoTemp.Minute*60000 + appoTemp.Second*1000 + appoTemp.Millisecond;
                     // For PROVA 1, a time below limite1 is flagged. For any other trial, including
                     // a blank one, a time above limite2 is flagged. A limit of 0 turns the check
@@ -843,10 +843,9 @@ namespace SolneRix
                             }
                             else if( Globals.partenza_arrivo_coincidenti && partenza_ok) //Ho partenza e arrivo coincidenti e ho già letto il primo passaggio
                             {
-                                // This ignores repeat reads from the start crossing. Seconds is
-                                // only the seconds part of the elapsed span (0–59), so the test
-                                // passes once that part is above 5.
-                                if (ElapsedTime.ElapsedTimeSpan.Seconds > 5) //SCARTO LE LETTURE DOPPIE 
+                                // This ignores repeat reads from the start crossing, within 5 s
+                                // of the start.
+                                if (ElapsedTime.ElapsedTimeSpan.TotalSeconds > 5) //SCARTO LE LETTURE DOPPIE 
                                 {
                                     ElapsedTime.Stop();
                                     ElapsedTime.Reset();
@@ -952,16 +951,16 @@ namespace SolneRix
                                     else
                                         OraArrivo = Convert.ToDateTime(tag_current.tagtime);
 
-                                    // Only seconds and hundredths are formatted here, even if
-                                    // six-digit mode is on. Runs of a minute or more therefore
-                                    // lose their minutes in the display and the record.
+                                    // In six-digit mode the minutes are included, as "01:05.45";
+                                    // otherwise only seconds and hundredths, as "05.45".
                                     TimeSpan appo_ts = OraArrivo.Subtract(OraPartenza);
                                     double appo_dec = appo_ts.Milliseconds / 10;
-                                    string tempo_calc = appo_ts.Seconds.ToString("00") + "." + Math.Truncate(appo_dec).ToString("00");
-                                    StopCountTab(appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00"));
+                                    string minuti = Globals.led_6_cifre ? appo_ts.Minutes.ToString("00") : "";
+                                    string tempo_calc = minuti + (Globals.led_6_cifre ? ":" : "") + appo_ts.Seconds.ToString("00") + "." + Math.Truncate(appo_dec).ToString("00");
+                                    StopCountTab(minuti + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00"));
                                     try
                                     {
-                                        Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00")));
+                                        Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + minuti + appo_ts.Seconds.ToString("00") + Math.Truncate(appo_dec).ToString("00")));
                                     }
                                     catch { }
                                     //visualizzo in tempo totale
@@ -2312,13 +2311,13 @@ namespace SolneRix
                 }));
 
                 OraArrivo = DateTime.Now;
-                // In manual mode the record uses the stopwatch reading as ss.ff, not the
-                // difference between the timestamps. Minutes are not included.
-                string tempo_calc = ElapsedTime.ElapsedTimeSpan.ToString("ss\\.ff");
+                // In manual mode the record uses the stopwatch reading, not the difference
+                // between the timestamps: ss.ff, or mm:ss.ff in six-digit mode.
+                string tempo_calc = ElapsedTime.ElapsedTimeSpan.ToString(Globals.led_6_cifre ? "mm\\:ss\\.ff" : "ss\\.ff");
                 StopCountTab(tempo_calc);
                 try
                 {
-                    Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + tempo_calc.Replace(".", "")));
+                    Send_clock(client_clock, TabelloneChina.WriteStringTCP("W" + tempo_calc.Replace(".", "").Replace(":", "")));
                 }
                 catch { }
                 //visualizzo in tempo totale

@@ -97,9 +97,9 @@ namespace SolneRix.Tests
         }
 
         [Theory]
-        [InlineData("0", "0", 5)]
-        [InlineData("1", "1", 7)]
-        public void DueBox_RegistraRigaCsvEFrameOrologio(string tipo_connessione, string sei_cifre, int lunghezza_frame)
+        [InlineData("0", "0", 5, @"^0[5-9]\.\d\d$")]
+        [InlineData("1", "1", 7, @"^01:0[5-9]\.\d\d$")]
+        public void DueBox_RegistraRigaCsvEFrameOrologio(string tipo_connessione, string sei_cifre, int lunghezza_frame, string tempo)
         {
             using (var partenza = new DispositivoFinto("127.0.0.2"))
             using (var arrivo = new DispositivoFinto("127.0.0.3"))
@@ -114,12 +114,14 @@ namespace SolneRix.Tests
                 partenza.Invia("10:00:00.000;127.0.0.2;0;0;0\r\n");
                 Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
                 Attendi(() => false, 700);
+                // a run of more than a minute: six-digit mode keeps the minutes
+                typeof(frmMain).GetField("OraPartenza", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Aiuti.Campo<DateTime>(f, "OraPartenza").AddSeconds(-65));
                 arrivo.Passaggio("1");
                 Assert.True(Attendi(() => Lista(f).Items.Count == 1));
 
                 string[] riga = Riga(Lista(f).Items[0]);
                 Assert.Equal(new[] { "Mario", "Rossi", "12", "PROVA 1" }, riga.Take(4));
-                Assert.InRange(Secondi(riga[6]), 0.5, 5);
+                Assert.Matches(tempo, riga[6]);
                 Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
                 Assert.False(Globals.prova_in_corso);
                 Assert.True(Attendi(() => orologio.Testi.Count >= 3));
@@ -151,7 +153,8 @@ namespace SolneRix.Tests
                 box.Passaggio("7");
                 Attendi(() => false, 1000);
                 Assert.True(Globals.prova_in_corso);
-                Attendi(() => false, 5000);
+                // more than a minute on the stopwatch: the next read is the finish
+                Aiuti.Campo<StopWatchWithOffset>(f, "ElapsedTime").ElapsedTimeSpan = TimeSpan.FromMinutes(1);
                 // changed from the worker's thread, the list's scroll could hang the program
                 int ui = Thread.CurrentThread.ManagedThreadId;
                 bool altro_thread = false;
@@ -161,25 +164,35 @@ namespace SolneRix.Tests
                 Assert.False(altro_thread);
                 string[] riga = Riga(Lista(f).Items[9]);
                 Assert.Equal("Mario", riga[0]);
-                Assert.InRange(Secondi(riga[6]), 5, 10);
+                Assert.InRange(Secondi(riga[6]), 0.5, 5);
                 string csv = File.ReadAllLines(FileCsv()).Last();
                 Assert.StartsWith("Mario;Rossi;12;", csv);
                 Assert.EndsWith(";" + riga[6], csv);
             }
         }
 
-        [Fact]
-        public void Manuale_PartenzaEArrivoRegistranoRigaECsv()
+        [Theory]
+        [InlineData("0", @"^0[0-4]\.\d\d$")]
+        [InlineData("1", @"^01:0[0-4]\.\d\d$")]
+        public void Manuale_PartenzaEArrivoRegistranoRigaECsv(string sei_cifre, string tempo)
         {
-            Avvia("[CONFIG]", "man_mode=1");
-            Aiuti.Campo<TextBox>(f, "txtNome").Text = "Anna";
-            Aiuti.Chiama(f, "pnlPartenza_Click", null, EventArgs.Empty);
-            Attendi(() => false, 600);
-            Aiuti.Chiama(f, "pnlArrivo_Click", null, EventArgs.Empty);
-            string[] riga = Riga(Lista(f).Items.Cast<ListViewItem>().Single());
-            Assert.Equal(new[] { "Anna", "", "", "PROVA 1" }, riga.Take(4));
-            Assert.InRange(Secondi(riga[6]), 0.5, 5);
-            Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
+            using (var orologio = new DispositivoFinto("127.0.0.4", 5000))
+            {
+                // in manual mode the clock is connected only when the trial is changed
+                Avvia("[CONFIG]", "man_mode=1", "ip_start2=127.0.0.2", "ip_arrivo2=127.0.0.3", "[LCD]", "present=1", "ip_clock=127.0.0.4", "6_cifre=" + sei_cifre);
+                Aiuti.Campo<ComboBox>(f, "cmbSelezioneProva").SelectedIndex = 1;
+                Assert.True(Attendi(() => orologio.Connessi == 1));
+                Aiuti.Campo<TextBox>(f, "txtNome").Text = "Anna";
+                Aiuti.Chiama(f, "pnlPartenza_Click", null, EventArgs.Empty);
+                Aiuti.Campo<StopWatchWithOffset>(f, "ElapsedTime").ElapsedTimeSpan = TimeSpan.FromMinutes(1);
+                Attendi(() => false, 600);
+                Aiuti.Chiama(f, "pnlArrivo_Click", null, EventArgs.Empty);
+                string[] riga = Riga(Lista(f).Items.Cast<ListViewItem>().Single());
+                Assert.Equal(new[] { "Anna", "", "", "PROVA 2" }, riga.Take(4));
+                Assert.Matches(tempo, riga[6]);
+                Assert.Equal(string.Join(";", riga), File.ReadAllLines(FileCsv()).Single());
+                Assert.True(Attendi(() => { lock (orologio.Testi) return orologio.Testi.LastOrDefault() == "W" + riga[6].Replace(":", "").Replace(".", ""); }));
+            }
         }
 
         [Theory]
@@ -239,10 +252,12 @@ namespace SolneRix.Tests
         {
             Aiuti.NuovaCartella("[CONFIG]", "man_mode=1", "limite1=10000", "limite2=12000");
             StoricoDiOggi();
+            // six-digit rows: the minutes count
+            File.AppendAllLines(FileCsv(), new[] { "Dario;Gialli;4;PROVA 1;10:03:00.00;10:03:09.50;00:09.50", "Elena;Blu;5;PROVA 1;10:04:00.00;10:05:05.00;01:05.00" });
             AvviaNellaCartella();
             ListViewItem[] righe = Lista(f).Items.Cast<ListViewItem>().ToArray();
-            Assert.Equal(new[] { "Anna", "Carlo", "Bruno" }, righe.Select(r => r.Text));
-            Assert.Equal(new[] { false, true, true }, righe.Select(r => r.BackColor == Rosso));
+            Assert.Equal(new[] { "Anna", "Carlo", "Bruno", "Dario", "Elena" }, righe.Select(r => r.Text));
+            Assert.Equal(new[] { false, true, true, true, false }, righe.Select(r => r.BackColor == Rosso));
         }
 
         [Fact]
