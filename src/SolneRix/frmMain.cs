@@ -365,23 +365,16 @@ namespace SolneRix
                         if (Globals.ConnessioneDispositivi == tipo_connessione.wifi)
                         {
                             //CONNESSIONE MIT
+                            //una box che risponde al ping resta come l'ha lasciata il suo collegamento TCP
                             if (!Globals.partenza_arrivo_coincidenti)
                             {
                                 if (!PingApparati(ip_start_selezionato))
                                 {
                                     flag_start_connected = false;
                                 }
-                                else
-                                {
-                                    flag_start_connected = true;
-                                }
                                 if (!PingApparati(ip_arrivo_selezionato))
                                 {
                                     flag_arrivo_connected = false;
-                                }
-                                else
-                                {
-                                    flag_arrivo_connected = true;
                                 }
                             }
                             else
@@ -392,11 +385,6 @@ namespace SolneRix
                                 {
                                     flag_start_connected = false;
                                     flag_arrivo_connected = false;
-                                }
-                                else
-                                {
-                                    flag_start_connected = true;
-                                    flag_arrivo_connected = true;
                                 }
                             }
                             //solo se il wifi è connesso settiao lo stato altrimenti forzo la disconnessione di tutte le box
@@ -427,12 +415,11 @@ namespace SolneRix
                                     //MODALITA' BOX COINCIDENTI
                                     if (!flag_start_connected || (!flag_arrivo_connected))
                                     {
-                                        // When a clock display is configured, a reconnect only
-                                        // happens while the clock link is also down. Reconnect
-                                        // itself also checks the clock flag.
+                                        // A box link that is down is reopened even while the
+                                        // clock is connected: Reconnect reopens every link.
                                         if (Globals.flag_clock_present == true)
                                         {
-                                            if (!flag_clock_connected)
+                                            if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
                                             {
                                                 Reconnect();
                                             }
@@ -450,7 +437,7 @@ namespace SolneRix
                                     {
                                         if (Globals.flag_clock_present == true)
                                         {
-                                            if (!flag_clock_connected)
+                                            if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
                                             {
                                                 Reconnect();
                                             }
@@ -508,7 +495,7 @@ namespace SolneRix
                                 {
                                     if (Globals.flag_clock_present == true)
                                     {
-                                        if (!flag_clock_connected)
+                                        if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
                                         {
                                             Reconnect();
                                         }
@@ -526,7 +513,7 @@ namespace SolneRix
                                 {
                                     if (Globals.flag_clock_present == true)
                                     {
-                                        if (!flag_clock_connected)
+                                        if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
                                         {
                                             Reconnect();
                                         }
@@ -805,12 +792,12 @@ namespace SolneRix
             {
                 try
                 {
-                    // The queue is filled from socket callback threads and emptied here without a
-                    // lock. Any change to how it is accessed must keep producers and this consumer
-                    // from running over each other.
+                    // The queue is filled from socket callback threads and emptied here; Enqueue
+                    // and Dequeue each take a lock on the queue.
                     while(QueuePostgresql.Count != 0)
                     {
-                        Globals.TagDetection tag_current = QueuePostgresql.Dequeue();
+                        Globals.TagDetection tag_current;
+                        lock (QueuePostgresql) tag_current = QueuePostgresql.Dequeue();
 
                         //CODICE PER AVVIARE LA PROVA
                         if (Globals.prova_in_corso)
@@ -1205,6 +1192,7 @@ namespace SolneRix
         /// </summary>
         private void bStampaProva_Click(object sender, EventArgs e)
         {
+            FileStream streamPdf = null;
             try
             {
                 string nomeFilePdf = DateTime.Now.ToString("yyyyMMdd") + ".pdf";
@@ -1212,7 +1200,7 @@ namespace SolneRix
                 Directory.CreateDirectory(cartellaStorico);
                 iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 40, 40, 60, 60);
                 string myFile = cartellaStorico + nomeFilePdf;
-                PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(myFile, FileMode.OpenOrCreate));
+                PdfWriter writer = PdfWriter.GetInstance(doc, streamPdf = new FileStream(myFile, FileMode.OpenOrCreate));
                 writer.PageEvent = new PDFFooter();
                 doc.Open();
 
@@ -1314,6 +1302,11 @@ namespace SolneRix
             {
                 _log.WriteLog("PDF Error: " + EX.ToString());
             }
+            finally
+            {
+                // doc.Close closes it; a step that throws before that must not leave the file locked
+                if (streamPdf != null) streamPdf.Close();
+            }
         }
 
         #endregion Gestione bottoni
@@ -1395,8 +1388,8 @@ namespace SolneRix
         private static string response = string.Empty;
         /// <summary>
         /// Runs for each chunk from the start box. Bytes build up in the state's StringBuilder
-        /// until a CRLF arrives. Only the first line of that buffer is looked at, and then it is
-        /// removed, so any later lines wait for the next read.
+        /// until a CRLF arrives. Each complete line in the buffer is handled and removed in turn;
+        /// a part line waits for the next read.
         /// </summary>
         private static void ReceiveCallback_start(IAsyncResult ar)
         {
@@ -1417,7 +1410,7 @@ namespace SolneRix
                     response_start = state.sb.ToString();
                     // Nothing is queued until a full line ending in CRLF has arrived. A read that
                     // splits a line in two just adds to the buffer and posts another receive.
-                    if (response_start.Contains("\r\n"))
+                    while (response_start.Contains("\r\n"))
                     {
                         string pezzo_tag = response_start.Split(new string[] { "\r\n" }, StringSplitOptions.None)[0];
                         if (pezzo_tag.Contains(";"))
@@ -1438,14 +1431,15 @@ namespace SolneRix
                                 // single-box mode this is the only socket opened, so it carries
                                 // both the start and the finish.
                                 appo.partenza_arrivo = partenza_arrivo.partenza;
-                                QueuePostgresql.Enqueue(appo);
+                                lock (QueuePostgresql) QueuePostgresql.Enqueue(appo);
                             }
                         }
 
                         // Removes the line just handled, with its CRLF, so that the next CRLF
                         // check looks at the following line.
-                        var response_start_corretto = state.sb.Replace(pezzo_tag + "\r\n", "").ToString();
+                        var response_start_corretto = state.sb.Remove(0, pezzo_tag.Length + 2).ToString();
                         Debug.WriteLine(response_start_corretto);
+                        response_start = response_start_corretto;
                     }
                     // Get the rest of the data.
                     client.BeginReceive(state.buffer, 0, 65, 0,
@@ -1455,10 +1449,32 @@ namespace SolneRix
                 {
                     // Signal that all bytes have been received.
                     tcp_box_manager.receiveDone_start.Set();
+                    CollegamentoCaduto(client);
                 }
             }
             catch (Exception )
             {
+                CollegamentoCaduto(((tcp_box_manager.StateObject)ar.AsyncState).workSocket);
+            }
+        }
+        /// <summary>
+        /// La box ha chiuso o perso il collegamento: il suo flag torna falso, così il watchdog
+        /// riconnette. Un socket già sostituito da una riconnessione non cambia nulla.
+        /// </summary>
+        private static void CollegamentoCaduto(Socket client)
+        {
+            if (client == client_start)
+            {
+                flag_start_connected = false;
+                // in modalità box coincidenti questo socket vale anche per l'arrivo
+                if (Globals.partenza_arrivo_coincidenti)
+                {
+                    flag_arrivo_connected = false;
+                }
+            }
+            if (client == client_arrivo)
+            {
+                flag_arrivo_connected = false;
             }
         }
         private static void Send_start(Socket client, String data)
@@ -1499,6 +1515,8 @@ namespace SolneRix
             }
             catch (Exception)
             {
+                // Shutdown throws on a socket that never connected: it is closed all the same.
+                if (client != null) client.Close();
             }
         }
 
@@ -1581,7 +1599,7 @@ namespace SolneRix
                     // There might be more data, so store the data received so far.
                     state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
                     response = state.sb.ToString();
-                    if (response.Contains("\r\n"))
+                    while (response.Contains("\r\n"))
                     {
                         string pezzo_tag = response.Split(new string[] { "\r\n" }, StringSplitOptions.None)[0];
                         if (pezzo_tag.Contains(";"))
@@ -1595,12 +1613,13 @@ namespace SolneRix
                                 // In two-box mode, only events tagged as arrivals can stop the
                                 // running stopwatch in the worker.
                                 appo.partenza_arrivo = partenza_arrivo.arrivo;
-                                QueuePostgresql.Enqueue(appo);
+                                lock (QueuePostgresql) QueuePostgresql.Enqueue(appo);
                             }
                         }
 
-                        var response_corretto = state.sb.Replace(pezzo_tag+"\r\n", "").ToString();
+                        var response_corretto = state.sb.Remove(0, pezzo_tag.Length + 2).ToString();
                         Debug.WriteLine(response_corretto);
+                        response = response_corretto;
                     }
                         // Get the rest of the data.
                         client.BeginReceive(state.buffer, 0, 65, 0,
@@ -1610,9 +1629,13 @@ namespace SolneRix
                 {
                     // Signal that all bytes have been received.
                     tcp_box_manager.receiveDone_arrivo.Set();
+                    CollegamentoCaduto(client);
                 }
             }
-            catch (Exception ) { }
+            catch (Exception )
+            {
+                CollegamentoCaduto(((tcp_box_manager.StateObject)ar.AsyncState).workSocket);
+            }
         }
         private static void Send_arrivo(Socket client, String data)
         {
@@ -1651,6 +1674,8 @@ namespace SolneRix
             }
             catch (Exception)
             {
+                // Shutdown throws on a socket that never connected: it is closed all the same.
+                if (client != null) client.Close();
             }
         }
 
@@ -1730,6 +1755,8 @@ namespace SolneRix
             }
             catch (Exception)
             {
+                // Shutdown throws on a socket that never connected: it is closed all the same.
+                if (client != null) client.Close();
             }
         }
         #endregion Gestione start client
@@ -1942,7 +1969,7 @@ namespace SolneRix
                 else
                 {
                     //caso ethernet
-                    if((PingApparati(ip_start_selezionato) && PingApparati(ip_arrivo_selezionato)))
+                    if(((Globals.partenza_arrivo_coincidenti || PingApparati(ip_start_selezionato)) && PingApparati(ip_arrivo_selezionato)))
                     {
                         if (!Globals.partenza_arrivo_coincidenti)
                         {
@@ -2247,7 +2274,7 @@ namespace SolneRix
                 else
                 {
                     //caso ethernet
-                    if ((PingApparati(ip_start_selezionato) && PingApparati(ip_arrivo_selezionato)))
+                    if (((Globals.partenza_arrivo_coincidenti || PingApparati(ip_start_selezionato)) && PingApparati(ip_arrivo_selezionato)))
                     {
                         if (!Globals.partenza_arrivo_coincidenti)
                         {

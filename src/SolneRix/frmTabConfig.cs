@@ -360,8 +360,10 @@ namespace SolneRix
 
         private void bConfigDevices_Click(object sender, EventArgs e)
         {
-            frmConfigDevices f = new frmConfigDevices();
-            f.ShowDialog();
+            using (frmConfigDevices f = new frmConfigDevices())
+            {
+                f.ShowDialog();
+            }
         }
 
         private void bLicenseManager_Click(object sender, EventArgs e)

@@ -55,7 +55,7 @@ namespace SolneRix
             }
             catch
             {
-
+                if (client != null) client.Close();
             }
         }
 
@@ -124,6 +124,11 @@ namespace SolneRix
                 catch (Exception e)
                 {
                     Console.WriteLine("Unexpected exception : {0}", e.ToString());
+                }
+                finally
+                {
+                    // A failed connect or receive skips the Close above: the socket is released here.
+                    sender.Close();
                 }
                 
             }

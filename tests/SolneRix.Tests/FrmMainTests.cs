@@ -116,7 +116,8 @@ namespace SolneRix.Tests
                 Attendi(() => false, 700);
                 // a run of more than a minute: six-digit mode keeps the minutes
                 typeof(frmMain).GetField("OraPartenza", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, Aiuti.Campo<DateTime>(f, "OraPartenza").AddSeconds(-65));
-                arrivo.Passaggio("1");
+                // two lines in one read: the detection follows a line of other than seven fields
+                arrivo.Invia("x;y\r\n1;2026-01-01;10:00:00.000;127.0.0.3;0;0;0\r\n");
                 Assert.True(Attendi(() => Lista(f).Items.Count == 1));
 
                 string[] riga = Riga(Lista(f).Items[0]);
@@ -136,6 +137,28 @@ namespace SolneRix.Tests
                 }
             }
         }
+        [Theory]
+        [InlineData("0")]
+        [InlineData("1")]
+        public void Watchdog_RiapreIlCollegamentoChiusoDallaBoxAncheConOrologio(string tipo_connessione)
+        {
+            using (var partenza = new DispositivoFinto("127.0.0.2"))
+            using (var arrivo = new DispositivoFinto("127.0.0.3"))
+            using (var orologio = new DispositivoFinto("127.0.0.4", 5000))
+            {
+                Avvia("[CONFIG]", "ip_start=127.0.0.2", "ip_arrivo=127.0.0.3", "tipo_connessione=" + tipo_connessione, "[LCD]", "present=1", "ip_clock=127.0.0.4");
+                Assert.True(Attendi(() => partenza.Connessi == 1 && arrivo.Connessi == 1 && orologio.Connessi == 1));
+                // the finish box closes its link; it still answers ping
+                lock (arrivo.Collegati) arrivo.Collegati[0].Close();
+                Assert.True(Attendi(() => arrivo.Connessi == 1));
+                Start(f, false);
+                partenza.Passaggio("1");
+                Assert.True(Attendi(() => Aiuti.Campo<bool>(f, "partenza_ok")));
+                arrivo.Passaggio("1");
+                Assert.True(Attendi(() => Lista(f).Items.Count == 1));
+            }
+        }
+
         [Fact]
         public void SingolaBox_PrimoPassaggioAvviaUnoDopo5sChiude()
         {

@@ -28,6 +28,16 @@ namespace SolneRix.Tests
             Assert.Equal("OK;1", tcp_box_manager.StartSendClient("127.0.0.2", 20002, "STATO?", true));
             servizio.Join();
             Assert.Equal("STATO?", ricevuto);
+            // a box that doesn't answer: no reply, and the request's socket is released all the same
+            Socket muta = null;
+            servizio = new Thread(() => muta = box.AcceptSocket());
+            servizio.Start();
+            Assert.Equal("", tcp_box_manager.StartSendClient("127.0.0.2", 20002, "STATO?", true));
+            servizio.Join();
+            muta.ReceiveTimeout = 1000;
+            byte[] letti = new byte[64];
+            Assert.Equal(6, muta.Receive(letti));
+            Assert.Equal(0, muta.Receive(letti));
             box.Stop();
             Assert.Equal("", tcp_box_manager.StartSendClient("127.0.0.2", 20002, "STATO?", true));
         }
