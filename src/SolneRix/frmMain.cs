@@ -1379,7 +1379,7 @@ namespace SolneRix
                 state.workSocket = client;
 
                 // Begin receiving the data from the remote device.
-                client.BeginReceive(state.buffer, 0, 65, 0,
+                client.BeginReceive(state.buffer, 0, tcp_box_manager.StateObject.BufferSize, 0,
                     new AsyncCallback(ReceiveCallback_start), state);
             }
             catch (Exception ) {  }
@@ -1442,7 +1442,7 @@ namespace SolneRix
                         response_start = response_start_corretto;
                     }
                     // Get the rest of the data.
-                    client.BeginReceive(state.buffer, 0, 65, 0,
+                    client.BeginReceive(state.buffer, 0, tcp_box_manager.StateObject.BufferSize, 0,
                         new AsyncCallback(ReceiveCallback_start), state);
                 }
                 else
@@ -1575,7 +1575,7 @@ namespace SolneRix
                 state.workSocket = client;
 
                 // Begin receiving the data from the remote device.
-                client.BeginReceive(state.buffer, 0, 65, 0,
+                client.BeginReceive(state.buffer, 0, tcp_box_manager.StateObject.BufferSize, 0,
                     new AsyncCallback(ReceiveCallback_arrivo), state);
             }
             catch (Exception ) { }
@@ -1622,7 +1622,7 @@ namespace SolneRix
                         response = response_corretto;
                     }
                         // Get the rest of the data.
-                        client.BeginReceive(state.buffer, 0, 65, 0,
+                        client.BeginReceive(state.buffer, 0, tcp_box_manager.StateObject.BufferSize, 0,
                             new AsyncCallback(ReceiveCallback_arrivo), state);
                 }
                 else
