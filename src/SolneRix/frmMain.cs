@@ -1385,7 +1385,7 @@ namespace SolneRix
             catch (Exception ) {  }
         }
         private static string response_start = string.Empty;
-        private static string response = string.Empty;
+        private static string response_arrivo = string.Empty;
         /// <summary>
         /// Runs for each chunk from the start box. Bytes build up in the state's StringBuilder
         /// until a CRLF arrives. Each complete line in the buffer is handled and removed in turn;
@@ -1598,10 +1598,10 @@ namespace SolneRix
                 {
                     // There might be more data, so store the data received so far.
                     state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
-                    response = state.sb.ToString();
-                    while (response.Contains("\r\n"))
+                    response_arrivo = state.sb.ToString();
+                    while (response_arrivo.Contains("\r\n"))
                     {
-                        string pezzo_tag = response.Split(new string[] { "\r\n" }, StringSplitOptions.None)[0];
+                        string pezzo_tag = response_arrivo.Split(new string[] { "\r\n" }, StringSplitOptions.None)[0];
                         if (pezzo_tag.Contains(";"))
                         {
                             var pezzi = pezzo_tag.Split(';');
@@ -1617,9 +1617,9 @@ namespace SolneRix
                             }
                         }
 
-                        var response_corretto = state.sb.Remove(0, pezzo_tag.Length + 2).ToString();
-                        Debug.WriteLine(response_corretto);
-                        response = response_corretto;
+                        var response_arrivo_corretto = state.sb.Remove(0, pezzo_tag.Length + 2).ToString();
+                        Debug.WriteLine(response_arrivo_corretto);
+                        response_arrivo = response_arrivo_corretto;
                     }
                         // Get the rest of the data.
                         client.BeginReceive(state.buffer, 0, tcp_box_manager.StateObject.BufferSize, 0,
