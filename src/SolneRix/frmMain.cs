@@ -1863,8 +1863,8 @@ namespace SolneRix
 
         }
 
-        delegate void SetBgImagePartenzaCallback(Image text);
-        private void SetBgImagePartenza(Image text)
+        delegate void SetBgImagePartenzaCallback(Image image);
+        private void SetBgImagePartenza(Image image)
         {
             // InvokeRequired required compares the thread ID of the
             // calling thread to the thread ID of the creating thread.
@@ -1872,15 +1872,15 @@ namespace SolneRix
             if (this.picStatusPartenza.InvokeRequired)
             {
                 SetBgImagePartenzaCallback d = new SetBgImagePartenzaCallback(SetBgImagePartenza);
-                this.Invoke(d, new object[] { text });
+                this.Invoke(d, new object[] { image });
             }
             else
             {
-                this.picStatusPartenza.Image = text;
+                this.picStatusPartenza.Image = image;
             }
         }
-        delegate void SetBgImageArrivoCallback(Image text);
-        private void SetBgImageArrivo(Image text)
+        delegate void SetBgImageArrivoCallback(Image image);
+        private void SetBgImageArrivo(Image image)
         {
             // InvokeRequired required compares the thread ID of the
             // calling thread to the thread ID of the creating thread.
@@ -1888,11 +1888,11 @@ namespace SolneRix
             if (this.picStatusArrivo.InvokeRequired)
             {
                 SetBgImageArrivoCallback d = new SetBgImageArrivoCallback(SetBgImageArrivo);
-                this.Invoke(d, new object[] { text });
+                this.Invoke(d, new object[] { image });
             }
             else
             {
-                this.picStatusArrivo.Image = text;
+                this.picStatusArrivo.Image = image;
             }
         }
 
