@@ -64,7 +64,7 @@ namespace SolneRix
             this.bSalva.TabIndex = 17;
             this.bSalva.Text = "Salva";
             this.bSalva.UseVisualStyleBackColor = false;
-            this.bSalva.Click += new System.EventHandler(this.button1_Click);
+            this.bSalva.Click += new System.EventHandler(this.bSalva_Click);
             // 
             // cboPorts
             // 

@@ -66,7 +66,7 @@ namespace SolneRix
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bSalva_Click(object sender, EventArgs e)
         {
             // An empty string is stored when no port is selected.
             TabelloneChina.ComPort = cboPorts.SelectedItem == null ? "" : cboPorts.SelectedItem.ToString();

@@ -23,7 +23,7 @@ namespace SolneRix.Tests
                 Aiuti.Campo<CheckBox>(f, "chkLedPresent").Checked = true;
                 Aiuti.Campo<ComboBox>(f, "cmbTipoLED").SelectedIndex = 1;
                 Aiuti.Campo<ComboBox>(f, "cmbTipoConnessione").SelectedIndex = 1;
-                string msg = Aiuti.RispondiMessageBox(() => Aiuti.Chiama(f, "button1_Click", null, EventArgs.Empty), "OK");
+                string msg = Aiuti.RispondiMessageBox(() => Aiuti.Chiama(f, "bSalva_Click", null, EventArgs.Empty), "OK");
                 Assert.Equal("Impostazioni correttamente salvate", msg);
             }
             Assert.Equal(12000, Globals.limite_milliseconds_1);
