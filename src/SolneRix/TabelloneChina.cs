@@ -189,8 +189,7 @@ namespace SolneRix
         {
             // One byte per character, and characters outside ASCII become '?', so the payload
             // length equals the string length.
-            var rvalue = System.Text.Encoding.ASCII.GetBytes(str);
-            return rvalue;
+            return System.Text.Encoding.ASCII.GetBytes(str);
         }
 
         public static int AzzeraContatore()

@@ -2134,7 +2134,6 @@ namespace SolneRix
             {
                 //manuale attivata
                 lblManuale.Visible = true;
-                lblManuale.Visible = true;
                 toolTip1.SetToolTip(lblP, "Premi per start manuale");
                 toolTip1.SetToolTip(pnlPartenza, "Premi per start manuale");
                 toolTip1.SetToolTip(lblA, "Premi per stop manuale");
