@@ -1219,10 +1219,10 @@ namespace SolneRix
 
                 // The column count must match the header array: 5 normally, 7 when absolute times
                 // are shown. A mismatch shifts every later row.
-                PdfPTable table = new PdfPTable(new float[] { 4f, 4f, 4f, 4f, 4f }) { HorizontalAlignment = Left, WidthPercentage = 100f, DefaultCell = { MinimumHeight = 22f } };
+                PdfPTable table = new PdfPTable(new float[] { 4f, 4f, 4f, 4f, 4f }) { HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT, WidthPercentage = 100f, DefaultCell = { MinimumHeight = 22f } };
                 if (Globals.VisualizzaOrariAssoluti)
                 {
-                    table = new PdfPTable(new float[] { 4f, 4f, 4f, 4f, 4f, 4f, 4f }) { HorizontalAlignment = Left, WidthPercentage = 100f, DefaultCell = { MinimumHeight = 22f } };
+                    table = new PdfPTable(new float[] { 4f, 4f, 4f, 4f, 4f, 4f, 4f }) { HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT, WidthPercentage = 100f, DefaultCell = { MinimumHeight = 22f } };
                 }
 
                 iTextSharp.text.Font fontIntestazione = iTextSharp.text.FontFactory.GetFont("Arial", 12f, iTextSharp.text.Font.BOLD);
@@ -1281,21 +1281,20 @@ namespace SolneRix
                 doc.Close();
 
                 //Protezione del pdf con password
-                string fileInput = Path.Combine(cartellaStorico, nomeFilePdf);
                 string fileOutput = Path.Combine(cartellaStorico, DateTime.Now.ToString("yyyyMMdd") + "_L.pdf");
-                using (Stream input = new FileStream(fileInput, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (Stream input = new FileStream(myFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     using (Stream output = new FileStream(fileOutput, FileMode.Create, FileAccess.Write, FileShare.None))
                     {
                         PdfReader reader = new PdfReader(input);
                         // Encrypts with an empty user password and pdfpass as the owner password.
-                        // The final 512 is a permission flag value.
-                        PdfEncryptor.Encrypt(reader, output, true, null, Globals.pdfpass, 512);
+                        // The only permission granted is to screen readers.
+                        PdfEncryptor.Encrypt(reader, output, true, null, Globals.pdfpass, PdfWriter.AllowScreenReaders);
                     }
                 }
                 // The plain PDF is only removed after the encrypted copy has been written. If any
                 // step fails, the catch block leaves it on disk.
-                File.Delete(cartellaStorico + nomeFilePdf);
+                File.Delete(myFile);
                 Process.Start(fileOutput);
             }
             catch (Exception EX)
