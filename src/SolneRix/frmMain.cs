@@ -417,17 +417,7 @@ namespace SolneRix
                                     {
                                         // A box link that is down is reopened even while the
                                         // clock is connected: Reconnect reopens every link.
-                                        if (Globals.flag_clock_present == true)
-                                        {
-                                            if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
-                                            {
-                                                Reconnect();
-                                            }
-                                        }
-                                        else
-                                        {
-                                            Reconnect();
-                                        }
+                                        Reconnect();
                                     }
                                 }
                                 else
@@ -435,17 +425,7 @@ namespace SolneRix
                                     //MODALITA' BOX DISTINTE
                                     if (!flag_start_connected || (!flag_arrivo_connected))
                                     {
-                                        if (Globals.flag_clock_present == true)
-                                        {
-                                            if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
-                                            {
-                                                Reconnect();
-                                            }
-                                        }
-                                        else
-                                        {
-                                            Reconnect();
-                                        }
+                                        Reconnect();
                                     }
                                 }
                             }
@@ -493,17 +473,7 @@ namespace SolneRix
                                 //MODALITA' BOX COINCIDENTI
                                 if (!flag_start_connected || (!flag_arrivo_connected))
                                 {
-                                    if (Globals.flag_clock_present == true)
-                                    {
-                                        if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
-                                        {
-                                            Reconnect();
-                                        }
-                                    }
-                                    else
-                                    {
-                                        Reconnect();
-                                    }
+                                    Reconnect();
                                 }
                             }
                             else
@@ -511,17 +481,7 @@ namespace SolneRix
                                 //MODALITA' BOX DISTINTE
                                 if (!flag_start_connected || (!flag_arrivo_connected))
                                 {
-                                    if (Globals.flag_clock_present == true)
-                                    {
-                                        if (!flag_clock_connected || !(flag_start_connected && flag_arrivo_connected))
-                                        {
-                                            Reconnect();
-                                        }
-                                    }
-                                    else
-                                    {
-                                        Reconnect();
-                                    }
+                                    Reconnect();
                                 }
                             }
                         }
